@@ -32,8 +32,7 @@ namespace Yahoo_Answers
         /// </summary>
         string Mode = "Save";
         /// <summary>
-        /// The ID of the row the Save button will update. Edit sets it, and Delete overwrites it
-        /// while it loops.
+        /// The ID of the row the Save button will update. Only Edit sets it.
         /// </summary>
         int KeywordID = 0;
         string Keyword = string.Empty;
@@ -206,8 +205,8 @@ namespace Yahoo_Answers
                             if (dr.Cells[0].Value.ToString() == "True")
                             {
                                 OleDbConnection myConn = new OleDbConnection(ConnectionString);
-                                KeywordID = Convert.ToInt32(dr.Cells[1].Value.ToString());            
-                                string SQLQuery = "Delete from tblKeyword Where ID = " + KeywordID;
+                                int DeleteID = Convert.ToInt32(dr.Cells[1].Value.ToString());            
+                                string SQLQuery = "Delete from tblKeyword Where ID = " + DeleteID;
                                 OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
                                 
                                 myConn.Open();
@@ -291,10 +290,8 @@ namespace Yahoo_Answers
                 FillKeywordsGrid();
                 // call the watcher method to update keyword list
                 KeywordWatcher watcherObj = (KeywordWatcher)Application.OpenForms["KeywordWatcher"];
-                // If no form named KeywordWatcher is open, the lookup gives null and this call
-                // throws. The catch then shows a red message even though the keyword was already
-                // written.
-                watcherObj.getKeywords();
+                if (watcherObj != null)
+                    watcherObj.getKeywords();
             }
             catch (Exception Ex)
             {
@@ -336,7 +333,8 @@ namespace Yahoo_Answers
                 // Without it, a second click would try to insert ID 1 again.
                 getSearchAfter();
                 KeywordWatcher watcherObj = (KeywordWatcher)Application.OpenForms["KeywordWatcher"];
-                watcherObj.getKeywords();
+                if (watcherObj != null)
+                    watcherObj.getKeywords();
             }
             catch (Exception Ex)
             {
