@@ -11,6 +11,11 @@ namespace Yahoo_Answers
 {
     public static class EncoDeco
     {
+        /// <summary>
+        /// The licence server that RequestLicCheck posts the id to.
+        /// </summary>
+        public static string LicCheckURL = "http://www.license-server.example/admin/xr32_client_regflow.php";
+
         public static string Decode(string st)
         {
 
@@ -643,7 +648,7 @@ namespace Yahoo_Answers
                 HttpWebRequest myHttpWebRequest13;
                 try
                 {
-                    myHttpWebRequest13 = (HttpWebRequest)HttpWebRequest.Create("http://www.license-server.example/admin/xr32_client_regflow.php");
+                    myHttpWebRequest13 = (HttpWebRequest)HttpWebRequest.Create(LicCheckURL);
                 }
                 catch
                 {
