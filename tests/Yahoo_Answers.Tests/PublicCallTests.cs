@@ -11,7 +11,7 @@ namespace Yahoo_Answers.Tests
     public class PublicCallTests
     {
         [Fact]
-        public void LicenceCheckIsRefusedByTheStandIn()
+        public async Task LicenceCheckIsRefusedByTheStandIn()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -32,8 +32,8 @@ namespace Yahoo_Answers.Tests
                     EncoDeco.LicCheckURL = "http://127.0.0.1:" + port + "/admin/xr32_client_regflow.php";
                     Assert.Equal("", EncoDeco.RequestLicCheck("abc"));
                     Task<string> request = server.StandardOutput.ReadLineAsync();
-                    Assert.True(request.Wait(5000), "the check did not reach the stand-in");
-                    Assert.Equal("id=abc", request.Result);
+                    Assert.Same(request, await Task.WhenAny(request, Task.Delay(5000)));
+                    Assert.Equal("id=abc", await request);
                 }
                 finally
                 {
