@@ -73,12 +73,14 @@ namespace DataAccessLayer
         {
             try
             {
-                OleDbConnection myConn = new OleDbConnection(DefaultConnectionString);
-                OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
-                myConn.Open();
-                int result = myComand.ExecuteNonQuery();
-                myConn.Close();
-                return result;
+                using (OleDbConnection myConn = new OleDbConnection(DefaultConnectionString))
+                {
+                    OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
+                    myConn.Open();
+                    int result = myComand.ExecuteNonQuery();
+                    myConn.Close();
+                    return result;
+                }
             }
             catch (Exception Ex)
             {
@@ -94,12 +96,14 @@ namespace DataAccessLayer
         {
             try
             {
-                OleDbConnection myConn = new OleDbConnection(DefinedConnectionString);
-                OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
-                myConn.Open();
-                int result = myComand.ExecuteNonQuery();
-                myConn.Close();
-                return result;
+                using (OleDbConnection myConn = new OleDbConnection(DefinedConnectionString))
+                {
+                    OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
+                    myConn.Open();
+                    int result = myComand.ExecuteNonQuery();
+                    myConn.Close();
+                    return result;
+                }
             }
             catch (Exception Ex)
             {

@@ -13,7 +13,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    internal class OleDbConnection
+    internal class OleDbConnection : IDisposable
     {
         internal readonly SqliteConnection Sqlite;
         readonly string DatabaseFile;
@@ -51,6 +51,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             Sqlite.Close();
+        }
+
+        public void Dispose()
+        {
+            Sqlite.Dispose();
         }
     }
 
