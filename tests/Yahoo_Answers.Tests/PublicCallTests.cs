@@ -24,6 +24,10 @@ namespace Yahoo_Answers.Tests
                 WorkingDirectory = System.AppDomain.CurrentDomain.BaseDirectory
             };
             string saved = EncoDeco.LicCheckURL;
+            // RequestLicCheck sets its ServicePoint's MaxIdleTime to 1. Under Mono, changing it
+            // restarts the ServicePoint's scheduler, which now and then loses the request until it
+            // times out; a ServicePoint that already has that value is left alone.
+            ServicePointManager.MaxServicePointIdleTime = 1;
             using (Process server = Process.Start(start))
             {
                 try
@@ -38,6 +42,7 @@ namespace Yahoo_Answers.Tests
                 finally
                 {
                     EncoDeco.LicCheckURL = saved;
+                    ServicePointManager.MaxServicePointIdleTime = 100000;
                     server.Kill();
                 }
             }
