@@ -210,7 +210,7 @@ namespace Yahoo_Answers
                                 OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
                                 
                                 myConn.Open();
-                                int result = myCommand.ExecuteNonQuery();
+                                myCommand.ExecuteNonQuery();
                                 myConn.Close();
                             }
                     }
