@@ -31,9 +31,9 @@ namespace DataAccessLayer
             {
                 OleDbConnection myConn = new OleDbConnection(DefaultConnectionString);
                 OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
-                OleDbDataAdapter myAdpater = new OleDbDataAdapter(myCommand);
+                OleDbDataAdapter myAdapter = new OleDbDataAdapter(myCommand);
                 DataSet myDataSet = new DataSet();
-                myAdpater.Fill(myDataSet);
+                myAdapter.Fill(myDataSet);
                 return myDataSet;
             }
             catch (Exception Ex)
@@ -53,9 +53,9 @@ namespace DataAccessLayer
             {
                 OleDbConnection myConn = new OleDbConnection(DefinedConnectionString);
                 OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
-                OleDbDataAdapter myAdpater = new OleDbDataAdapter(myCommand);
+                OleDbDataAdapter myAdapter = new OleDbDataAdapter(myCommand);
                 DataSet myDataSet = new DataSet();
-                myAdpater.Fill(myDataSet);
+                myAdapter.Fill(myDataSet);
                 return myDataSet;
             }
             catch (Exception Ex)
@@ -75,9 +75,9 @@ namespace DataAccessLayer
             {
                 using (OleDbConnection myConn = new OleDbConnection(DefaultConnectionString))
                 {
-                    OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
+                    OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
                     myConn.Open();
-                    int result = myComand.ExecuteNonQuery();
+                    int result = myCommand.ExecuteNonQuery();
                     myConn.Close();
                     return result;
                 }
@@ -98,9 +98,9 @@ namespace DataAccessLayer
             {
                 using (OleDbConnection myConn = new OleDbConnection(DefinedConnectionString))
                 {
-                    OleDbCommand myComand = new OleDbCommand(SQLQuery, myConn);
+                    OleDbCommand myCommand = new OleDbCommand(SQLQuery, myConn);
                     myConn.Open();
-                    int result = myComand.ExecuteNonQuery();
+                    int result = myCommand.ExecuteNonQuery();
                     myConn.Close();
                     return result;
                 }
